@@ -91,7 +91,6 @@ namespace Infragistics.Win.UltraWinDock
                 foreach (DockableControlPane pane in panes)
                 {
                     TabPage page = new TabPage(pane.Text);
-                    page.Name = pane.Control.Name;
                     page.Controls.Add(pane.Control.Parent);
                     tabs.TabPages.Add(page);
                 }
