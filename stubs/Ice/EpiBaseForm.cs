@@ -199,10 +199,16 @@ namespace Ice.Lib.Framework
             grid.DataSource = view.dataView;
             CurrencyManager rows = (CurrencyManager)grid.BindingContext[view.dataView];
             bool moving = false;
+            // The move is handed on after the grid has finished its own, since saving the row left
+            // changes the rows the grid shows.
             rows.PositionChanged += (s, e) =>
             {
-                if (!moving && rows.Position != view.Row && rows.Position >= 0)
-                    view.ChangeRow(rows.Position);
+                if (!moving)
+                    grid.BeginInvoke((Action)(() =>
+                    {
+                        if (rows.Position != view.Row && rows.Position >= 0)
+                            view.ChangeRow(rows.Position);
+                    }));
             };
             view.EpiViewNotification += (v, a) =>
             {

@@ -493,7 +493,7 @@ namespace Ice.Lib.Framework
                 dialog.Controls.Add(buttons);
                 dialog.Text = title;
                 dialog.Size = new System.Drawing.Size(640, 360);
-                dialog.StartPosition = FormStartPosition.CenterParent;
+                dialog.StartPosition = FormStartPosition.CenterScreen;
                 dialog.AcceptButton = ok;
                 dialog.CancelButton = cancel;
                 grid.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0) dialog.DialogResult = DialogResult.OK; };

@@ -1,7 +1,7 @@
 // Stand-in for the Infragistics grid and combo (Infragistics.Win.UltraWinGrid) on a plain DataGridView
 // and ComboBox. The layout objects hold what the designer sets; the grid shows the columns its first
-// band names (all when it names none), applies each column's Format, MaskInput and ValueList, asks
-// BeforeRowInsert on the Insert key and BeforeRowsDeleted on the Delete key.
+// band names (all when it names none) in the order of the data, applies each column's Format,
+// MaskInput and ValueList, asks BeforeRowInsert on the Insert key and BeforeRowsDeleted on Delete.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -190,11 +190,6 @@ namespace Infragistics.Win.UltraWinGrid
                     column.HeaderText = dataColumn.Caption;
                     column.ReadOnly = true.Equals(dataColumn.ExtendedProperties["ReadOnly"]);
                 }
-            }
-            for (int i = 0; i < shown.Count; i++)
-            {
-                if (Columns.Contains(shown[i]))
-                    Columns[shown[i]].DisplayIndex = i;
             }
             BandColumns.ForEach(ApplyColumn);
         }

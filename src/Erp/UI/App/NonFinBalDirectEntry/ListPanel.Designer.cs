@@ -29,9 +29,9 @@ namespace Erp.UI.App.NonFinBalDirectEntry
             global::Infragistics.Win.UltraWinGrid.UltraGridColumn ultraGridColumn2 = new global::Infragistics.Win.UltraWinGrid.UltraGridColumn("GLAccount");
             global::Infragistics.Win.UltraWinGrid.UltraGridColumn ultraGridColumn3 = new global::Infragistics.Win.UltraWinGrid.UltraGridColumn("GLAccountDesc");
             global::Infragistics.Win.UltraWinGrid.UltraGridColumn ultraGridColumn4 = new global::Infragistics.Win.UltraWinGrid.UltraGridColumn("Statistical");
-            global::Infragistics.Win.UltraWinGrid.UltraGridColumn ultraGridColumn5 = new global::Infragistics.Win.UltraWinGrid.UltraGridColumn("CurrStatBalance");
-            global::Infragistics.Win.UltraWinGrid.UltraGridColumn ultraGridColumn6 = new global::Infragistics.Win.UltraWinGrid.UltraGridColumn("NewStatBalance");
-            global::Infragistics.Win.UltraWinGrid.UltraGridColumn ultraGridColumn7 = new global::Infragistics.Win.UltraWinGrid.UltraGridColumn("StatUOMCode");
+            global::Infragistics.Win.UltraWinGrid.UltraGridColumn ultraGridColumn5 = new global::Infragistics.Win.UltraWinGrid.UltraGridColumn("StatUOMCode");
+            global::Infragistics.Win.UltraWinGrid.UltraGridColumn ultraGridColumn6 = new global::Infragistics.Win.UltraWinGrid.UltraGridColumn("CurrStatBalance");
+            global::Infragistics.Win.UltraWinGrid.UltraGridColumn ultraGridColumn7 = new global::Infragistics.Win.UltraWinGrid.UltraGridColumn("NewStatBalance");
             global::Infragistics.Win.UltraWinGrid.UltraGridColumn ultraGridColumn8 = new global::Infragistics.Win.UltraWinGrid.UltraGridColumn("Reverse");
             this.grdJournalList = new global::Ice.Lib.Framework.EpiUltraGrid();
             this.cmbStatistical = new global::Ice.Lib.Framework.EpiCombo();
