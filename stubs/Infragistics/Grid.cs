@@ -246,7 +246,7 @@ namespace Infragistics.Win.UltraWinGrid
         protected override void OnKeyDown(KeyEventArgs e)
         {
             base.OnKeyDown(e);
-            if (e.Handled || IsCurrentCellInEditMode)
+            if (IsCurrentCellInEditMode)
                 return;
             if (e.KeyCode == Keys.Insert)
             {
