@@ -743,6 +743,16 @@ namespace Erp.UI.App.NonFinBalDirectEntry
                     if (args.ContainsKey("FiscalCalendarID"))
                         trans.FiscalCalendarID = args["FiscalCalendarID"].ToString();
                 }
+                if (LaunchFormOpts.ValueIn is InputParams)
+                {
+                    InputParams keys = (InputParams)LaunchFormOpts.ValueIn;
+                    trans.BookID = keys.BookID;
+                    trans.FiscalYear = keys.FiscalYear;
+                    trans.FiscalYearSuffix = keys.FiscalYearSuffix;
+                    trans.JournalCode = keys.JournalCode;
+                    trans.JournalNum = keys.JournalNum;
+                    trans.FiscalCalendarID = keys.FiscalCalendarID;
+                }
             }
 
             this.baseToolbarsManager.Tools["PrimarySearchTool"].SharedProps.Visible = false;
