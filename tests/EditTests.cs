@@ -29,7 +29,7 @@ namespace Tests
         {
             Entry.Run(Entry.Journal(2), e =>
             {
-                e.Press(e.Grid, Keys.Insert);
+                e.Click("New");
                 Assert.Equal(2, e.Lines.dataView.Count);
                 Assert.Equal(0, e.Lines.Row);
                 Assert.Equal(new[] { 1, 2 }, e.Lines.dataView.Cast<DataRowView>().Select(r => (int)r["JournalLine"]));
@@ -57,7 +57,7 @@ namespace Tests
                 e.Click("&New");
                 Assert.Equal(4, e.Lines.dataView.Count);
                 e.Answers.Enqueue(DialogResult.Yes);
-                e.Click("&New");
+                e.Press(e.Grid, Keys.Insert);
                 Assert.Equal(5, e.Lines.dataView.Count);
                 Assert.Equal(50m, e.StoredLine(1, 1)["NewStatBalance"]);
             });
