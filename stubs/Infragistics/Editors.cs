@@ -64,12 +64,13 @@ namespace Infragistics.Win.UltraWinEditors
         /// <summary>Number of decimals the mask allows: the digit places after its decimal point.</summary>
         public int MaskDecimals
         {
-            get
-            {
-                string mask = MaskInput ?? string.Empty;
-                int point = mask.IndexOf('.');
-                return point < 0 ? 0 : mask.Length - point - 1;
-            }
+            get { return DecimalsOf(MaskInput); }
+        }
+
+        internal static int DecimalsOf(string mask)
+        {
+            int point = (mask ?? string.Empty).IndexOf('.');
+            return point < 0 ? 0 : mask.Length - point - 1;
         }
 
         protected void ShowValue()

@@ -236,8 +236,8 @@ namespace Infragistics.Win.UltraWinGrid
                 decimal number;
                 if (decimal.TryParse(e.Value.ToString(), NumberStyles.Number, CultureInfo.CurrentCulture, out number))
                 {
-                    int point = column.MaskInput.IndexOf('.');
-                    e.Value = Math.Round(number, point < 0 ? 0 : column.MaskInput.Length - point - 1, MidpointRounding.AwayFromZero);
+                    int decimals = Infragistics.Win.UltraWinEditors.UltraNumericEditorBase.DecimalsOf(column.MaskInput);
+                    e.Value = Math.Round(number, decimals, MidpointRounding.AwayFromZero);
                     e.ParsingApplied = true;
                 }
             }
