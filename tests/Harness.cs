@@ -144,6 +144,13 @@ namespace Tests
             typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { new KeyEventArgs(key) });
         }
 
+        /// <summary>Presses the left mouse button at a point of a control, as its MouseDown handling sees it.</summary>
+        public void Press(Control control, System.Drawing.Point at)
+        {
+            typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { new MouseEventArgs(MouseButtons.Left, 1, at.X, at.Y, 0) });
+            Application.DoEvents();
+        }
+
         public void Dispose()
         {
             EpiMessageBox.Answer = (text, buttons) => DialogResult.No;

@@ -69,7 +69,9 @@ namespace Tests
         {
             Entry.Run(Entry.Journal(1), e =>
             {
-                e.Lines.Row = 1;
+                System.Drawing.Rectangle selector = e.Grid.GetCellDisplayRectangle(-1, 1, false);
+                e.Press(e.Grid, new System.Drawing.Point(selector.X + selector.Width / 2, selector.Y + selector.Height / 2));
+                Assert.Equal(1, e.Lines.Row);
                 e.Answers.Enqueue(DialogResult.No);
                 e.Press(e.Grid, Keys.Delete);
                 Assert.Equal(4, e.Lines.dataView.Count);

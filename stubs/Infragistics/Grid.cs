@@ -1,7 +1,8 @@
 // Stand-in for the Infragistics grid and combo (Infragistics.Win.UltraWinGrid) on a plain DataGridView
 // and ComboBox. The layout objects hold what the designer sets; the grid shows the columns its first
 // band names (all when it names none) in the order of the data, applies each column's Format,
-// MaskInput and ValueList, asks BeforeRowInsert on the Insert key and BeforeRowsDeleted on Delete.
+// MaskInput and ValueList, makes a row current on a press on its selector, asks BeforeRowInsert on
+// the Insert key and BeforeRowsDeleted on Delete.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -241,6 +242,19 @@ namespace Infragistics.Win.UltraWinGrid
                     e.ParsingApplied = true;
                 }
             }
+        }
+
+        /// <summary>A press on a row's selector makes that row current, as a press in one of its cells does.</summary>
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            HitTestInfo hit = HitTest(e.X, e.Y);
+            if (hit.Type == DataGridViewHitTestType.RowHeader && hit.RowIndex >= 0)
+            {
+                DataGridViewCell cell = Rows[hit.RowIndex].Cells.Cast<DataGridViewCell>().FirstOrDefault(c => c.Visible);
+                if (cell != null)
+                    CurrentCell = cell;
+            }
+            base.OnMouseDown(e);
         }
 
         protected override void OnKeyDown(KeyEventArgs e)
