@@ -16,8 +16,9 @@ using Ice.Lib.Framework;
 namespace Tests
 {
     /// <summary>
-    /// Opens the entry as the shell does (Launch with a sender, the journal keys and a callback) on
-    /// one UI thread, answers the host's message boxes and searches, and works the window's controls.
+    /// Opens the entry as the shell does (Launch with a sender, the journal keys and a callback), or as a
+    /// dashboard does (the form on a given transaction), on one UI thread, answers the host's message
+    /// boxes and searches, and works the window's controls.
     /// </summary>
     internal sealed class Entry : ILaunch, IDisposable
     {
@@ -84,8 +85,17 @@ namespace Tests
                 Messages.Add(text);
                 return Answers.Count > 0 ? Answers.Dequeue() : buttons == MessageBoxButtons.OK ? DialogResult.OK : DialogResult.Yes;
             };
-            LaunchFormOptions options = new LaunchFormOptions { Sender = this, ValueIn = valueIn, CallBackToken = Token, CallBackMethod = (s, a) => CallBacks.Add(a) };
-            Form = (SimpleNonFinBalDirectEntryForm)new Ice.Lib.App.Launch().LaunchForm(options);
+            if (valueIn is Transaction)
+            {
+                // A dashboard's way: the form is built on the caller's transaction and shown with no launch options.
+                Form = new SimpleNonFinBalDirectEntryForm((Transaction)valueIn);
+                Form.Show();
+            }
+            else
+            {
+                LaunchFormOptions options = new LaunchFormOptions { Sender = this, ValueIn = valueIn, CallBackToken = Token, CallBackMethod = (s, a) => CallBacks.Add(a) };
+                Form = (SimpleNonFinBalDirectEntryForm)new Ice.Lib.App.Launch().LaunchForm(options);
+            }
             Trans = (Transaction)typeof(SimpleNonFinBalDirectEntryForm).GetField("trans", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Form);
         }
 

@@ -101,6 +101,21 @@ namespace Tests
         }
 
         [Fact]
+        public void ClosingAFormOpenedWithoutLaunchOptionsSavesAndCloses()
+        {
+            Erp.UI.App.NonFinBalDirectEntry.Transaction trans = new Erp.UI.App.NonFinBalDirectEntry.Transaction(null)
+                { BookID = "MAIN", FiscalYear = 2026, FiscalYearSuffix = "", JournalCode = "ST", JournalNum = 1, FiscalCalendarID = "CAL" };
+            Entry.Run(trans, e =>
+            {
+                e.Type(e.Control<EpiNumericEditor>("numNewStatAmount"), "48");
+                e.Click("&Save");
+                e.Form.Close();
+                Assert.Equal(48m, e.StoredLine(1, 1)["NewStatBalance"]);
+                Assert.True(e.Form.IsDisposed);
+            });
+        }
+
+        [Fact]
         public void AFailedSaveKeepsTheWindowOpen()
         {
             Entry.Run(Entry.Journal(1), e =>

@@ -852,8 +852,8 @@ namespace Erp.UI.App.NonFinBalDirectEntry
                         {
                             Hashtable htOut = new Hashtable();
                             // The callback token from the launch options ties this notification to
-                            // the caller that opened the form.
-                            TransactionCallBackArgs callBack = new TransactionCallBackArgs(TransactionEvent.EpiTransactionCallBackCloseForm, LaunchFormOpts.CallBackToken, htOut);
+                            // the caller that opened the form; a form opened without them has none.
+                            TransactionCallBackArgs callBack = new TransactionCallBackArgs(TransactionEvent.EpiTransactionCallBackCloseForm, LaunchFormOpts != null ? LaunchFormOpts.CallBackToken : null, htOut);
 
                             //Notify the caller that the form is closing.
                             ProcessCaller.HandleProcessCallBack(this, callBack);

@@ -289,10 +289,12 @@ namespace Erp.UI.App.NonFinBalDirectEntry
             }
             catch (UIException uiEx)
             {
+                ret = false;
                 ExceptionBox.Show(uiEx);
             }
             catch (Exception ex)
             {
+                ret = false;
                 ExceptionBox.Show(ex);
             }
 
