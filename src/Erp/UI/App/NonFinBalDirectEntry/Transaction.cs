@@ -49,10 +49,8 @@ namespace Erp.UI.App.NonFinBalDirectEntry
         #endregion
 
         #region Public Data Views
-        #region Public Data Views
         public EpiDataView GLJrnHedView   = new EpiDataView(false, "");
         public EpiDataView GLJrnDetView   = new EpiDataView(true, "NewJournalLine", "New");
-        #endregion 
         #endregion
 
         /// <summary>
@@ -103,10 +101,9 @@ namespace Erp.UI.App.NonFinBalDirectEntry
             // save.
             GLJrnDetView.EpiRowChanging += new EpiRowChanging(GLJrnDetView_EpiRowChanging);
 
-            StatUOMListDataSet uomlds = null;
             // Loads every statistical unit once, so that lines can be formatted by their own
             // unit's precision.
-            uomlds = (StatUOMListDataSet)statUOMadapter.GetList(new SearchOptions(SearchMode.AutoSearch), out bool hasMoreRecords);
+            StatUOMListDataSet uomlds = (StatUOMListDataSet)statUOMadapter.GetList(new SearchOptions(SearchMode.AutoSearch), out bool hasMoreRecords);
             foreach (DataRow dr in uomlds.StatUOMList.Rows)
             {
                 int numOfDec = (int)dr["NumOfDec"];
@@ -144,7 +141,7 @@ namespace Erp.UI.App.NonFinBalDirectEntry
             if (precision == 0)
                 return numericFormat;
             else
-                return "->>>,>>>,>>>,>>9." + repeatSymbol('9', precision);
+                return numericFormat + "." + repeatSymbol('9', precision);
         }
         private string repeatSymbol(char symbol, int count)
         {
@@ -208,8 +205,7 @@ namespace Erp.UI.App.NonFinBalDirectEntry
         {
             // Ends the edit before the server call, so the adapter sees the row as it stands.
             e.Row.EndEdit();
-            String ColumnName = e.Column.ColumnName;
-            if (ColumnName == "GLAccount")
+            if (e.Column.ColumnName == "GLAccount")
             {
                 // Marks the row as updated before the change call, so the server treats it as a
                 // modified line.
@@ -276,7 +272,7 @@ namespace Erp.UI.App.NonFinBalDirectEntry
             try
             {
                 // A line can only be added under a loaded journal header.
-                if (GLJrnHedView.dataView.Count < 1)    // Cound=0, there is no header record.
+                if (GLJrnHedView.dataView.Count < 1)    // Count=0, there is no header record.
                 {
                     ret = false;
                 }
@@ -441,7 +437,7 @@ namespace Erp.UI.App.NonFinBalDirectEntry
                     PushStatusText(EpiString.GetString("deleting"), true);
                     try
                     {
-                        bool more = adapter.Delete(myRow);
+                        adapter.Delete(myRow);
                         NotifyAll();
                     }
                     catch (Exception ex)
@@ -469,7 +465,7 @@ namespace Erp.UI.App.NonFinBalDirectEntry
             if (GLJrnHedView.Row < 0)
                 return false;
             // Marks the header as updated, so the close check can compare it against the server.
-            setRowMod(GLJrnHedView.dataView[GLJrnHedView.Row].Row); // For Distribute set the foucused value.
+            setRowMod(GLJrnHedView.dataView[GLJrnHedView.Row].Row);
             if (!adapter.NonFinBalDirectData.HasChanges())
                 return true;
             else
@@ -540,7 +536,7 @@ namespace Erp.UI.App.NonFinBalDirectEntry
             try
             {
                 DataSet searchDataSet = (DataSet)ProcessCaller.LaunchSearch(this, "GLAcctDispAdapter", lcOptions);
-                if (searchDataSet != null && searchDataSet != null && searchDataSet.Tables[0].Rows.Count > 0)
+                if (searchDataSet != null && searchDataSet.Tables[0].Rows.Count > 0)
                 {
                     sGLAccount = searchDataSet.Tables[0].Rows[0]["GLAccount"].ToString();
                     // Fills the same 20 segment slots that the caller writes back.
@@ -588,7 +584,7 @@ namespace Erp.UI.App.NonFinBalDirectEntry
             // Only an unmarked row becomes "U"; rows already marked added or updated keep their
             // mark.
             if (dr["RowMod"].ToString() == "")
-                dr["RowMOd"] = "U";
+                dr["RowMod"] = "U";
         }
 
         private StatusDisposer PushRetrieving()
