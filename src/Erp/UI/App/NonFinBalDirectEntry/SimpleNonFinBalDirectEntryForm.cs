@@ -41,7 +41,7 @@ namespace Erp.UI.App.NonFinBalDirectEntry
         /// Constructor for Dashboards
         /// </summary>
         /// <param name="iTrans"></param>
-        public SimpleNonFinBalDirectEntryForm(Ice.Lib.Framework.EpiTransaction iTrans): base((Ice.Lib.Framework.IEpiTransaction)iTrans)
+        public SimpleNonFinBalDirectEntryForm(Ice.Lib.Framework.EpiTransaction iTrans): base(iTrans)
         {
             this.InitializeComponent();
 
