@@ -8,7 +8,6 @@ namespace Erp.UI.App.NonFinBalDirectEntry
     public class GroupPanel
         : Ice.Lib.Framework.EpiBasePanel
     {
-        // Fields
         private Ice.Lib.Framework.EpiGroupBox grpSummary;
         public Ice.Lib.Framework.EpiLabel lblRvnJrnUID;
         public Ice.Lib.Framework.EpiTextBox txtRvnJrnUID;
@@ -33,7 +32,6 @@ namespace Erp.UI.App.NonFinBalDirectEntry
         public Ice.Lib.Framework.EpiButton btnGrpID;
         private System.ComponentModel.IContainer components;
 
-        // Methods
         public GroupPanel()
         {
             this.InitializeComponent();
