@@ -137,6 +137,21 @@ namespace Tests
         }
 
         [Fact]
+        public void SaveTakesTheValueStillInAGridCellsEdit()
+        {
+            Entry.Run(Entry.Journal(1), e =>
+            {
+                e.Grid.CurrentCell = e.Grid.Rows[1].Cells["NewStatBalance"];
+                Application.DoEvents();
+                e.Grid.BeginEdit(true);
+                e.Grid.EditingControl.Text = "1401";
+                e.Click("&Save");
+                Assert.False(e.Grid.IsCurrentCellInEditMode);
+                Assert.Equal(1401m, e.StoredLine(1, 2)["NewStatBalance"]);
+            });
+        }
+
+        [Fact]
         public void LeavingAChangedRowSavesIt()
         {
             Entry.Run(Entry.Journal(1), e =>

@@ -52,6 +52,8 @@ namespace Ice.Lib.Framework
 
         private void OnToolClick(object sender, ToolClickEventArgs e)
         {
+            // A tool takes no focus: the editor or grid cell still being typed in hands its value on first.
+            ValidateChildren();
             if (trans != null)
                 trans.SetCurrentEvent(TransactionEvent.None);
             switch (e.Tool.Key)

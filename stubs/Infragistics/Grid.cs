@@ -1,8 +1,8 @@
 // Stand-in for the Infragistics grid and combo (Infragistics.Win.UltraWinGrid) on a plain DataGridView
 // and ComboBox. The layout objects hold what the designer sets; the grid shows the columns its first
 // band names (all when it names none) in the order of the data, applies each column's Format,
-// MaskInput and ValueList, makes a row current on a press on its selector, asks BeforeRowInsert on
-// the Insert key and BeforeRowsDeleted on Delete.
+// MaskInput and ValueList, ends a cell's edit when validated, makes a row current on a press on its
+// selector, asks BeforeRowInsert on the Insert key and BeforeRowsDeleted on Delete.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -242,6 +242,12 @@ namespace Infragistics.Win.UltraWinGrid
                     e.ParsingApplied = true;
                 }
             }
+        }
+
+        protected override void OnValidating(CancelEventArgs e)
+        {
+            EndEdit();
+            base.OnValidating(e);
         }
 
         /// <summary>A press on a row's selector makes that row current, as a press in one of its cells does.</summary>
